@@ -1,4 +1,5 @@
 using cyvetia.Properties;
+using System;
 namespace cyvetia
 {
     partial class exam
