@@ -37,6 +37,7 @@ namespace cyvetia
             // The deadline counts from when the passage appears, after the countdown, not from
             // when the form loads.
             dtNext = DateTime.Now.AddMinutes(Global.DefaultTime);
+            dt = DateTime.Now;
             General g = new General();
             List<General.ContentValue> l = g.readcontent(Global.UserName,Global.Password, type);
 
@@ -57,7 +58,6 @@ namespace cyvetia
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            dt = DateTime.Now;
             TimeSpan diffTime = dtNext.Subtract(DateTime.Now);
             // The test ends once less than a whole second remains.
             if (diffTime.Minutes == 0 && diffTime.Seconds == 0)
@@ -189,8 +189,7 @@ namespace cyvetia
             rtb_passage.ReadOnly = true;
             timer1.Stop();
             t_speed.Stop();
-            // dt holds the time of the last timer1 tick. The span is sent in hundredths of a
-            // second.
+            // dt holds the time the passage appeared. The span is sent in hundredths of a second.
             TimeSpan diff = DateTime.Now - dt;
             General g = new General();
             g.AddRecord(Global.UserName, Global.Password, Global.UserId.ToString(), Global.PassageID.ToString(), passage.Length.ToString(), txb_correct.Text, txb_wrong.Text
