@@ -60,18 +60,19 @@ namespace cyvetia
         {
             TimeSpan diffTime = dtNext.Subtract(DateTime.Now);
             // The test ends once less than a whole second remains.
-            if (diffTime.Minutes == 0 && diffTime.Seconds == 0)
+            if (diffTime.TotalSeconds < 1)
             {
                 examend();
             }
             string strMinutes;
             string strSeconds;
-            int cm = diffTime.Minutes;
+            int cm = (int)diffTime.TotalMinutes;
             strMinutes = cm.ToString("00");
             strSeconds = diffTime.Seconds.ToString("00");
-            // Elapsed seconds, rounded to a whole number by the "00" format on the next line.
+            // Elapsed seconds, rounded to a whole number by the "00" format on the next line, and
+            // at least 1, so the first ticks do not divide by zero.
             double temp = Global.DefaultTime * 60 - diffTime.TotalSeconds;
-            int sec = int.Parse(temp.ToString("00"));
+            int sec = Math.Max(int.Parse(temp.ToString("00")), 1);
             // Correct units per minute. For example, 75 correct after 150 s gives 75 * 60 / 150 =
             // 30.
             txb_speed.Text = ((tmpcorrect * 60d) / sec).ToString("0");

@@ -198,6 +198,7 @@ namespace cyvetia.Tests
         public void Countdown_ends_in_a_passage_of_the_chosen_language()
         {
             Global.DefaultType = "1";
+            Global.DefaultTime = 61;
             using (exam frm = new exam())
             {
                 frm.Show();
@@ -215,7 +216,7 @@ namespace cyvetia.Tests
                 Assert.Contains(Global.PassageID, new[] { 3, 4 });
                 Assert.Contains(find(frm, "txb_passage").Text, new[] { "春眠不覺曉，\n處處聞啼鳥。", "學而時習之，\n不亦說乎。" });
                 pump(() => false, 0.3);
-                Assert.Equal("04:59", find(frm, "txb_timer").Text);
+                Assert.Equal("60:59", find(frm, "txb_timer").Text);
             }
         }
 
