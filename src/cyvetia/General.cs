@@ -40,7 +40,7 @@ namespace cyvetia
                     }
                 }
                 catch (WebException e) {
-                    e.ToString();
+                    MessageBox.Show(e.Message);
                 }
 
                 return -1;       
@@ -69,7 +69,7 @@ namespace cyvetia
                 }
                 catch (WebException e)
                 {
-                    e.ToString();
+                    MessageBox.Show(e.Message);
                 }
                 return null;
             }
@@ -108,7 +108,7 @@ namespace cyvetia
                 }
                 catch (WebException e)
                 {
-                    e.ToString();
+                    MessageBox.Show(e.Message);
                 }
 
                 

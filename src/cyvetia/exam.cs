@@ -40,6 +40,11 @@ namespace cyvetia
             dt = DateTime.Now;
             General g = new General();
             List<General.ContentValue> l = g.readcontent(Global.UserName,Global.Password, type);
+            // Without the service there is no passage to show; readcontent has told the user why.
+            if (l == null)
+            {
+                return;
+            }
 
             Random r = new Random();
             int i = r.Next(0, l.Count);

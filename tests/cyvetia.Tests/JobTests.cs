@@ -110,14 +110,15 @@ namespace cyvetia.Tests
         }
 
         /// <summary>
-        /// Answers the next "Start a new Test?" question from inside its modal loop.
+        /// Answers the next "Start a new Test?" question, or the next box with the given caption,
+        /// from inside its modal loop.
         /// </summary>
-        private static void answer(DialogResult result)
+        private static void answer(DialogResult result, string caption = "Start a new Test?")
         {
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Start a new Test?");
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == caption);
                 if (box != null)
                 {
                     t.Dispose();
@@ -217,6 +218,22 @@ namespace cyvetia.Tests
                 Assert.Contains(find(frm, "txb_passage").Text, new[] { "春眠不覺曉，\n處處聞啼鳥。", "學而時習之，\n不亦說乎。" });
                 pump(() => false, 0.3);
                 Assert.Equal("60:59", find(frm, "txb_timer").Text);
+            }
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+            try
+            {
+                using (exam frm = new exam())
+                {
+                    frm.Show();
+                    answer(DialogResult.OK, "");
+                    frm.starttest();
+                    Assert.Equal("", find(frm, "txb_passage").Text);
+                }
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
             }
         }
 
