@@ -36,7 +36,7 @@ namespace cyvetia
             this.txb_password = new System.Windows.Forms.TextBox();
             this.txb_defaulttime = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.bb_chi = new System.Windows.Forms.RadioButton();
+            this.rb_chi = new System.Windows.Forms.RadioButton();
             this.rb_eng = new System.Windows.Forms.RadioButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
@@ -113,17 +113,17 @@ namespace cyvetia
             this.label1.TabIndex = 7;
             this.label1.Text = "Time in minute(s):";
             // 
-            // bb_chi
+            // rb_chi
             // 
-            this.bb_chi.AutoSize = true;
-            this.bb_chi.Checked = true;
-            this.bb_chi.Location = new System.Drawing.Point(19, 5);
-            this.bb_chi.Name = "bb_chi";
-            this.bb_chi.Size = new System.Drawing.Size(60, 16);
-            this.bb_chi.TabIndex = 4;
-            this.bb_chi.TabStop = true;
-            this.bb_chi.Text = "Chinese";
-            this.bb_chi.UseVisualStyleBackColor = true;
+            this.rb_chi.AutoSize = true;
+            this.rb_chi.Checked = true;
+            this.rb_chi.Location = new System.Drawing.Point(19, 5);
+            this.rb_chi.Name = "rb_chi";
+            this.rb_chi.Size = new System.Drawing.Size(60, 16);
+            this.rb_chi.TabIndex = 4;
+            this.rb_chi.TabStop = true;
+            this.rb_chi.Text = "Chinese";
+            this.rb_chi.UseVisualStyleBackColor = true;
             // 
             // rb_eng
             // 
@@ -137,7 +137,7 @@ namespace cyvetia
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.bb_chi);
+            this.groupBox1.Controls.Add(this.rb_chi);
             this.groupBox1.Controls.Add(this.rb_eng);
             this.groupBox1.Location = new System.Drawing.Point(26, 237);
             this.groupBox1.Name = "groupBox1";
@@ -192,7 +192,7 @@ namespace cyvetia
         private System.Windows.Forms.TextBox txb_password;
         private System.Windows.Forms.TextBox txb_defaulttime;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.RadioButton bb_chi;
+        private System.Windows.Forms.RadioButton rb_chi;
         private System.Windows.Forms.RadioButton rb_eng;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.PictureBox pictureBox1;

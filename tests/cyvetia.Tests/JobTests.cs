@@ -143,7 +143,7 @@ namespace cyvetia.Tests
             find(login, "txb_user").Text = user;
             find(login, "txb_password").Text = password;
             find(login, "txb_defaulttime").Text = minutes;
-            ((RadioButton)find(login, english ? "rb_eng" : "bb_chi")).Checked = true;
+            ((RadioButton)find(login, english ? "rb_eng" : "rb_chi")).Checked = true;
             ((Button)find(login, "btn_login")).PerformClick();
             return main;
         }
