@@ -71,13 +71,12 @@ namespace cyvetia
             }
             string strMinutes;
             string strSeconds;
-            int cm = (int)diffTime.TotalMinutes;
-            strMinutes = cm.ToString("00");
+            strMinutes = ((int)diffTime.TotalMinutes).ToString("00");
             strSeconds = diffTime.Seconds.ToString("00");
             // Elapsed seconds, rounded to a whole number by the "00" format on the next line, and
             // at least 1, so the first ticks do not divide by zero.
-            double temp = Global.DefaultTime * 60 - diffTime.TotalSeconds;
-            int sec = Math.Max(int.Parse(temp.ToString("00")), 1);
+            double elapsed = Global.DefaultTime * 60 - diffTime.TotalSeconds;
+            int sec = Math.Max(int.Parse(elapsed.ToString("00")), 1);
             // Correct units per minute. For example, 75 correct after 150 s gives 75 * 60 / 150 =
             // 30.
             txb_speed.Text = ((tmpcorrect * 60d) / sec).ToString("0");
@@ -136,8 +135,7 @@ namespace cyvetia
                             {
                                 subtotalwrong++;
                             }
-                            int tmp = subtotalcorrect + subtotalwrong;
-                            if (tmp % 5 == 0)
+                            if ((subtotalcorrect + subtotalwrong) % 5 == 0)
                             {
                                 if (subtotalwrong == 0)
                                 {
@@ -241,7 +239,7 @@ namespace cyvetia
         private void rtb_passage_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Backspace counts as a correction only when there is a character before the caret.
-            if (e.KeyChar == (char)8 && last_caretPOS > 0)
+            if (e.KeyChar == (char)Keys.Back && last_caretPOS > 0)
             {
                 backspace++;
                 txb_change.Text = backspace.ToString();
